@@ -7,6 +7,7 @@ using AddinExpress.MSO;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
+using ZalsaVik.Properties;
 namespace ZalsaVik
 {
     [ProgId("ZalsaVik.AddinModule")]
@@ -1837,6 +1838,106 @@ namespace ZalsaVik
 
         }
 
+        //Hooks the built-in buttons of the Cell, Row, Column and Standard command bars, found by their captions
+        private void DoCustomRightClickFunctionAndCapsSetup()
+        {
+            CBarCell = ExcelApp.CommandBars["Cell"];
+            CBarRow = ExcelApp.CommandBars["Row"];
+            CBarColumn = ExcelApp.CommandBars["Column"];
+            CBarStandard = ExcelApp.CommandBars["Standard"];
+            CommandBarControls CBarCellFilter = ((CommandBarPopup)CBarCell.Controls["Filt&er"]).Controls;
+            CommandBarControls CBarCellSort = ((CommandBarPopup)CBarCell.Controls["S&ort"]).Controls;
+
+            CBarCellPasteButton = (CommandBarButton)CBarCell.Controls["&Paste"];
+            CBarCellPasteButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellPasteButton_Click);
+            CBarCellPasteSpecialButton = (CommandBarButton)CBarCell.Controls["Paste &Special..."];
+            CBarCellPasteSpecialButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellPasteSpecialButton_Click);
+            CBarCellInsertButton = (CommandBarButton)CBarCell.Controls["&Insert..."];
+            CBarCellInsertButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellInsertButton_Click);
+            CBarCellDeleteButton = (CommandBarButton)CBarCell.Controls["&Delete..."];
+            CBarCellDeleteButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellDeleteButton_Click);
+            CBarCellClearContentsButton = (CommandBarButton)CBarCell.Controls["Clear Co&ntents"];
+            CBarCellClearContentsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellClearContentsButton_Click);
+            CBarCellFilterClearButton = (CommandBarButton)CBarCellFilter["&Clear Filter"];
+            CBarCellFilterClearButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellFilterClearButton_Click);
+            CBarCellReApplyFilterButton = (CommandBarButton)CBarCellFilter["&Reapply"];
+            CBarCellReApplyFilterButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellReApplyFilterButton_Click);
+            CBarCellFilterBySelectedCellValueButton = (CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Value"];
+            CBarCellFilterBySelectedCellValueButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellValueButton_Click);
+            CBarCellFilterBySelectedCellColorButton = (CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Color"];
+            CBarCellFilterBySelectedCellColorButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellColorButton_Click);
+            CBarCellFilterBySelectedCellFontColorButton = (CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Font Color"];
+            CBarCellFilterBySelectedCellFontColorButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellFontColorButton_Click);
+            CBarCellFilterBySelectedCellIconButton = (CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Icon"];
+            CBarCellFilterBySelectedCellIconButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellIconButton_Click);
+            CBarCellSortZAButton = (CommandBarButton)CBarCellSort["Sort &Z to A"];
+            CBarCellSortZAButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellSortZAButton_Click);
+            CBarCellSortAZButton = (CommandBarButton)CBarCellSort["Sort &A to Z"];
+            CBarCellSortAZButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellSortAZButton_Click);
+            CBarCellSortPutSelectedCellColorOnTopButton = (CommandBarButton)CBarCellSort["Put Selected Cell &Color On Top"];
+            CBarCellSortPutSelectedCellColorOnTopButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellSortPutSelectedCellColorOnTopButton_Click);
+            CBarCellSortPutSelectedCellFontColorOnTopButton = (CommandBarButton)CBarCellSort["Put Selected &Font Color On Top"];
+            CBarCellSortPutSelectedCellFontColorOnTopButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellSortPutSelectedCellFontColorOnTopButton_Click);
+            CBarCellSortPutSelectedCellIconOnTopButton = (CommandBarButton)CBarCellSort["Put Selected Cell &Icon On Top"];
+            CBarCellSortPutSelectedCellIconOnTopButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellSortPutSelectedCellIconOnTopButton_Click);
+            CBarCellSortCustomButton = (CommandBarButton)CBarCellSort["Custom &Sort..."];
+            CBarCellSortCustomButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellSortCustomButton_Click);
+            CBarCellInsertCommentButton = (CommandBarButton)CBarCell.Controls["Insert Co&mment"];
+            CBarCellInsertCommentButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellInsertCommentButton_Click);
+            CBarCellDeleteCommentButton = (CommandBarButton)CBarCell.Controls["Delete Co&mment"];
+            CBarCellDeleteCommentButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellDeleteCommentButton_Click);
+            CBarCellFormatCellsButton = (CommandBarButton)CBarCell.Controls["&Format Cells..."];
+            CBarCellFormatCellsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarCellFormatCellsButton_Click);
+
+            CBarRowCutButton = (CommandBarButton)CBarRow.Controls["Cu&t"];
+            CBarRowCutButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowCutButton_Click);
+            CBarRowCopyButton = (CommandBarButton)CBarRow.Controls["&Copy"];
+            CBarRowCopyButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowCopyButton_Click);
+            CBarRowPasteButton = (CommandBarButton)CBarRow.Controls["&Paste"];
+            CBarRowPasteButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowPasteButton_Click);
+            CBarRowPasteSpecialButton = (CommandBarButton)CBarRow.Controls["Paste &Special..."];
+            CBarRowPasteSpecialButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowPasteSpecialButton_Click);
+            CBarRowInsertButton = (CommandBarButton)CBarRow.Controls["&Insert"];
+            CBarRowInsertButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowInsertButton_Click);
+            CBarRowDeleteButton = (CommandBarButton)CBarRow.Controls["&Delete"];
+            CBarRowDeleteButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowDeleteButton_Click);
+            CBarRowClearContentsButton = (CommandBarButton)CBarRow.Controls["Clear Co&ntents"];
+            CBarRowClearContentsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowClearContentsButton_Click);
+            CBarRowFormatCellsButton = (CommandBarButton)CBarRow.Controls["&Format Cells..."];
+            CBarRowFormatCellsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowFormatCellsButton_Click);
+            CBarRowHeightButton = (CommandBarButton)CBarRow.Controls["&Row Height..."];
+            CBarRowHeightButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowHeightButton_Click);
+            CBarRowHideButton = (CommandBarButton)CBarRow.Controls["&Hide"];
+            CBarRowHideButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowHideButton_Click);
+            CBarRowUnHideButton = (CommandBarButton)CBarRow.Controls["&Unhide"];
+            CBarRowUnHideButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarRowUnHideButton_Click);
+
+            CBarColumnCutButton = (CommandBarButton)CBarColumn.Controls["Cu&t"];
+            CBarColumnCutButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnCutButton_Click);
+            CBarColumnCopyButton = (CommandBarButton)CBarColumn.Controls["&Copy"];
+            CBarColumnCopyButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnCopyButton_Click);
+            CBarColumnPasteButton = (CommandBarButton)CBarColumn.Controls["&Paste"];
+            CBarColumnPasteButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnPasteButton_Click);
+            CBarColumnPasteSpecialButton = (CommandBarButton)CBarColumn.Controls["Paste &Special..."];
+            CBarColumnPasteSpecialButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnPasteSpecialButton_Click);
+            CBarColumnInsertButton = (CommandBarButton)CBarColumn.Controls["&Insert"];
+            CBarColumnInsertButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnInsertButton_Click);
+            CBarColumnDeleteButton = (CommandBarButton)CBarColumn.Controls["&Delete"];
+            CBarColumnDeleteButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnDeleteButton_Click);
+            CBarColumnClearContentsButton = (CommandBarButton)CBarColumn.Controls["Clear Co&ntents"];
+            CBarColumnClearContentsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnClearContentsButton_Click);
+            CBarColumnFormatCellsButton = (CommandBarButton)CBarColumn.Controls["&Format Cells..."];
+            CBarColumnFormatCellsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnFormatCellsButton_Click);
+            CBarColumnWidthButton = (CommandBarButton)CBarColumn.Controls["&Column Width..."];
+            CBarColumnWidthButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnwidthButton_Click);
+            CBarColumnHideButton = (CommandBarButton)CBarColumn.Controls["&Hide"];
+            CBarColumnHideButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnHideButton_Click);
+            CBarColumnUnHideButton = (CommandBarButton)CBarColumn.Controls["&Unhide"];
+            CBarColumnUnHideButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnUnHideButton_Click);
+
+            CBarStandardFormatPainterButton = (CommandBarButton)CBarStandard.Controls["&Format Painter"];
+            CBarStandardFormatPainterButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarStandardFormatPainterButton_Click);
+        }
         #region"Commandbar events"
         private void CBarCellPasteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {

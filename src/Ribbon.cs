@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.Office.Core;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
+using ZalsaVik.Properties;
 
 namespace ZalsaVik
 {

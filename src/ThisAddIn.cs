@@ -210,6 +210,59 @@ namespace ZalsaVik
             IsSheetChanges = true;
         }
        
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            try
+            {
+                // The licence is read as the Add-in Express module reads it: the EasyVersion value
+                // of the add-in's key holds LicenseKey, ActivationKey and SystemName, and the
+                // activation counts only on the machine it names.
+                string EasyVersion = Read("EasyVersion");
+                if (!String.IsNullOrEmpty(EasyVersion))
+                {
+                    string[] TestData = Decrypt(EasyVersion).Split('&');
+                    for (int i = 0; i < TestData.Length; i++)
+                    {
+                        if (TestData[i].Contains("LicenseKey"))
+                        {
+                            LicenseKey = TestData[i].Replace("LicenseKey=", "");
+                        }
+                        if (TestData[i].Contains("ActivationKey"))
+                        {
+                            ActivationKey = TestData[i].Replace("ActivationKey=", "");
+                        }
+                        if (TestData[i].Contains("SystemName") && TestData[i].Contains(System.Environment.MachineName))
+                        {
+                            ActivationStatus = TestData[i].Replace("SystemName=", "");
+                        }
+                    }
+                }
+                if (LicenseKey != string.Empty & ActivationKey != string.Empty & ActivationStatus != string.Empty)
+                {
+                    IxnozoExcelEvents_WorkbookBeforePrint = new Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforePrintEventHandler(IxnozoExcelEvent_WorkbookBeforePrint);
+                    IxnozoExcelEvents_WorkbookOpen = new Microsoft.Office.Interop.Excel.AppEvents_WorkbookOpenEventHandler(IxnozoExcelEvent_WorkbookOpen);
+                    IxnozoExcelEvents_WorkbookNewSheet = new Microsoft.Office.Interop.Excel.AppEvents_WorkbookNewSheetEventHandler(IxnozoExcelEvent_WorkbookNewSheet);
+                    IxnozoExcelEvents_WindowResize = new Microsoft.Office.Interop.Excel.AppEvents_WindowResizeEventHandler(IxnozoExcelEvent_WindowResize);
+                    IxnozoExcelEvents_WorkbookActivate = new Microsoft.Office.Interop.Excel.AppEvents_WorkbookActivateEventHandler(IxnozoExcelEvent_WorkbookActivate);
+                    IxnozoExcelEvents_WorkbookBeforeClose = new Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforeCloseEventHandler(IxnozoExcelEvent_WorkbookBeforeClose);
+                    IxnozoExcelEvents_SheetSelectionChange = new Microsoft.Office.Interop.Excel.WorkbookEvents_SheetSelectionChangeEventHandler(IxnozoExcelEvent_SheetSelectionChange);
+                    Application.WorkbookBeforePrint += IxnozoExcelEvents_WorkbookBeforePrint;
+                    Application.WorkbookOpen += IxnozoExcelEvents_WorkbookOpen;
+                    Application.WorkbookNewSheet += IxnozoExcelEvents_WorkbookNewSheet;
+                    Application.WindowResize += IxnozoExcelEvents_WindowResize;
+                    Application.WorkbookActivate += IxnozoExcelEvents_WorkbookActivate;
+                    Application.WorkbookBeforeClose += IxnozoExcelEvents_WorkbookBeforeClose;
+                    Application.NewWorkbook += new Microsoft.Office.Interop.Excel.AppEvents_NewWorkbookEventHandler(IxnozoExcelEvent_NewWorkbook);
+                    Application.ActiveWorkbook.SheetSelectionChange += IxnozoExcelEvents_SheetSelectionChange;
+                    DoCustomRightClickFunctionAndCapsSetup();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+        }
+
         private void ThisAddIn_Shutdown(object sender, System.EventArgs e)
         {
             // The popup may already have been disposed when a newer one replaced it, so it is
@@ -939,6 +992,106 @@ namespace ZalsaVik
             {
                 DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
             }
+        }
+        //Hooks the built-in buttons of the Cell, Row, Column and Standard command bars, found by their captions
+        private void DoCustomRightClickFunctionAndCapsSetup()
+        {
+            CBarCell = Application.CommandBars["Cell"];
+            CBarRow = Application.CommandBars["Row"];
+            CBarColumn = Application.CommandBars["Column"];
+            CBarStandard = Application.CommandBars["Standard"];
+            Microsoft.Office.Core.CommandBarControls CBarCellFilter = ((Microsoft.Office.Core.CommandBarPopup)CBarCell.Controls["Filt&er"]).Controls;
+            Microsoft.Office.Core.CommandBarControls CBarCellSort = ((Microsoft.Office.Core.CommandBarPopup)CBarCell.Controls["S&ort"]).Controls;
+
+            CBarCellPasteButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["&Paste"];
+            CBarCellPasteButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellPasteButton_Click);
+            CBarCellPasteSpecialButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["Paste &Special..."];
+            CBarCellPasteSpecialButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellPasteSpecialButton_Click);
+            CBarCellInsertButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["&Insert..."];
+            CBarCellInsertButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellInsertButton_Click);
+            CBarCellDeleteButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["&Delete..."];
+            CBarCellDeleteButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellDeleteButton_Click);
+            CBarCellClearContentsButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["Clear Co&ntents"];
+            CBarCellClearContentsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellClearContentsButton_Click);
+            CBarCellFilterClearButton = (Microsoft.Office.Core.CommandBarButton)CBarCellFilter["&Clear Filter"];
+            CBarCellFilterClearButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellFilterClearButton_Click);
+            CBarCellReApplyFilterButton = (Microsoft.Office.Core.CommandBarButton)CBarCellFilter["&Reapply"];
+            CBarCellReApplyFilterButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellReApplyFilterButton_Click);
+            CBarCellFilterBySelectedCellValueButton = (Microsoft.Office.Core.CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Value"];
+            CBarCellFilterBySelectedCellValueButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellValueButton_Click);
+            CBarCellFilterBySelectedCellColorButton = (Microsoft.Office.Core.CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Color"];
+            CBarCellFilterBySelectedCellColorButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellColorButton_Click);
+            CBarCellFilterBySelectedCellFontColorButton = (Microsoft.Office.Core.CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Font Color"];
+            CBarCellFilterBySelectedCellFontColorButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellFontColorButton_Click);
+            CBarCellFilterBySelectedCellIconButton = (Microsoft.Office.Core.CommandBarButton)CBarCellFilter["Filter by Selected Cell's &Icon"];
+            CBarCellFilterBySelectedCellIconButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellFilterBySelectedCellIconButton_Click);
+            CBarCellSortZAButton = (Microsoft.Office.Core.CommandBarButton)CBarCellSort["Sort &Z to A"];
+            CBarCellSortZAButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellSortZAButton_Click);
+            CBarCellSortAZButton = (Microsoft.Office.Core.CommandBarButton)CBarCellSort["Sort &A to Z"];
+            CBarCellSortAZButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellSortAZButton_Click);
+            CBarCellSortPutSelectedCellColorOnTopButton = (Microsoft.Office.Core.CommandBarButton)CBarCellSort["Put Selected Cell &Color On Top"];
+            CBarCellSortPutSelectedCellColorOnTopButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellSortPutSelectedCellColorOnTopButton_Click);
+            CBarCellSortPutSelectedCellFontColorOnTopButton = (Microsoft.Office.Core.CommandBarButton)CBarCellSort["Put Selected &Font Color On Top"];
+            CBarCellSortPutSelectedCellFontColorOnTopButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellSortPutSelectedCellFontColorOnTopButton_Click);
+            CBarCellSortPutSelectedCellIconOnTopButton = (Microsoft.Office.Core.CommandBarButton)CBarCellSort["Put Selected Cell &Icon On Top"];
+            CBarCellSortPutSelectedCellIconOnTopButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellSortPutSelectedCellIconOnTopButton_Click);
+            CBarCellSortCustomButton = (Microsoft.Office.Core.CommandBarButton)CBarCellSort["Custom &Sort..."];
+            CBarCellSortCustomButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellSortCustomButton_Click);
+            CBarCellInsertCommentButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["Insert Co&mment"];
+            CBarCellInsertCommentButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellInsertCommentButton_Click);
+            CBarCellDeleteCommentButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["Delete Co&mment"];
+            CBarCellDeleteCommentButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellDeleteCommentButton_Click);
+            CBarCellFormatCellsButton = (Microsoft.Office.Core.CommandBarButton)CBarCell.Controls["&Format Cells..."];
+            CBarCellFormatCellsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarCellFormatCellsButton_Click);
+
+            CBarRowCutButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["Cu&t"];
+            CBarRowCutButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowCutButton_Click);
+            CBarRowCopyButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Copy"];
+            CBarRowCopyButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowCopyButton_Click);
+            CBarRowPasteButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Paste"];
+            CBarRowPasteButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowPasteButton_Click);
+            CBarRowPasteSpecialButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["Paste &Special..."];
+            CBarRowPasteSpecialButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowPasteSpecialButton_Click);
+            CBarRowInsertButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Insert"];
+            CBarRowInsertButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowInsertButton_Click);
+            CBarRowDeleteButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Delete"];
+            CBarRowDeleteButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowDeleteButton_Click);
+            CBarRowClearContentsButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["Clear Co&ntents"];
+            CBarRowClearContentsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowClearContentsButton_Click);
+            CBarRowFormatCellsButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Format Cells..."];
+            CBarRowFormatCellsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowFormatCellsButton_Click);
+            CBarRowHeightButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Row Height..."];
+            CBarRowHeightButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowHeightButton_Click);
+            CBarRowHideButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Hide"];
+            CBarRowHideButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowHideButton_Click);
+            CBarRowUnHideButton = (Microsoft.Office.Core.CommandBarButton)CBarRow.Controls["&Unhide"];
+            CBarRowUnHideButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarRowUnHideButton_Click);
+
+            CBarColumnCutButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["Cu&t"];
+            CBarColumnCutButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnCutButton_Click);
+            CBarColumnCopyButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Copy"];
+            CBarColumnCopyButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnCopyButton_Click);
+            CBarColumnPasteButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Paste"];
+            CBarColumnPasteButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnPasteButton_Click);
+            CBarColumnPasteSpecialButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["Paste &Special..."];
+            CBarColumnPasteSpecialButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnPasteSpecialButton_Click);
+            CBarColumnInsertButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Insert"];
+            CBarColumnInsertButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnInsertButton_Click);
+            CBarColumnDeleteButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Delete"];
+            CBarColumnDeleteButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnDeleteButton_Click);
+            CBarColumnClearContentsButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["Clear Co&ntents"];
+            CBarColumnClearContentsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnClearContentsButton_Click);
+            CBarColumnFormatCellsButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Format Cells..."];
+            CBarColumnFormatCellsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnFormatCellsButton_Click);
+            CBarColumnWidthButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Column Width..."];
+            CBarColumnWidthButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnwidthButton_Click);
+            CBarColumnHideButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Hide"];
+            CBarColumnHideButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnHideButton_Click);
+            CBarColumnUnHideButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Unhide"];
+            CBarColumnUnHideButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnUnHideButton_Click);
+
+            CBarStandardFormatPainterButton = (Microsoft.Office.Core.CommandBarButton)CBarStandard.Controls["&Format Painter"];
+            CBarStandardFormatPainterButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarStandardFormatPainterButton_Click);
         }
         //Read a value from the add-in's registry key
         public string Read(string KeyName)

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ZalsaVik
+{
+    // The usage report: every command used at least once (its TrackSettings counter above 0),
+    // with its description from ExcelTutor.xml, most used first.
+    public partial class FrmHistory : Form
+    {
+        //The Add-in Express module that opened the form; null when opened from the VSTO ribbon
+        private AddinModule objAddinModule = null;
+
+        public FrmHistory()
+        {
+            InitializeComponent();
+            DoFillHistory();
+        }
+
+        public FrmHistory(AddinModule objModule)
+            : this()
+        {
+            objAddinModule = objModule;
+        }
+
+        private void DoFillHistory()
+        {
+            // The commands used at least once, with their counts
+            List<KeyValuePair<string, long>> lstUsed = new List<KeyValuePair<string, long>>();
+            foreach (SettingsProperty objProperty in ZalsaVik.Properties.TrackSettings.Default.Properties)
+            {
+                long Count = Convert.ToInt64(ZalsaVik.Properties.TrackSettings.Default[objProperty.Name]);
+                if (Count > 0)
+                {
+                    lstUsed.Add(new KeyValuePair<string, long>(objProperty.Name, Count));
+                }
+            }
+
+            if (lstUsed.Count == 0)
+            {
+                dgvHistory.Visible = false;
+                lblEmpty.Visible = true;
+                return;
+            }
+
+            // Most used first; equal counts in command id order
+            lstUsed.Sort(delegate (KeyValuePair<string, long> objFirst, KeyValuePair<string, long> objSecond)
+            {
+                int Result = objSecond.Value.CompareTo(objFirst.Value);
+                if (Result == 0)
+                {
+                    Result = String.Compare(objFirst.Key, objSecond.Key, StringComparison.Ordinal);
+                }
+                return Result;
+            });
+
+            DataTable DT = DoGetXMLContents();
+            foreach (KeyValuePair<string, long> objUsed in lstUsed)
+            {
+                dgvHistory.Rows.Add(DoGetDescription(DT, objUsed.Key), objUsed.Value);
+            }
+            dgvHistory.Visible = true;
+            lblEmpty.Visible = false;
+        }
+
+        //Reads the embedded ExcelTutor.xml; null when it cannot be read
+        private DataTable DoGetXMLContents()
+        {
+            DataSet DS = new DataSet();
+            using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
+            {
+                if (umXmlObject == null)
+                {
+                    return null;
+                }
+                DS.ReadXml(umXmlObject);
+            }
+            if (DS.Tables.Count == 0)
+            {
+                return null;
+            }
+            return DS.Tables[0];
+        }
+
+        //The command's description, or its id when ExcelTutor.xml has no row for it
+        private string DoGetDescription(DataTable DT, string ControlName)
+        {
+            if (DT != null)
+            {
+                DataRow[] Select = DT.Select("ControlName='" + ControlName.Replace("'", "''") + "'");
+                if (Select.Length > 0)
+                {
+                    return Select[0]["ControlDescription"].ToString();
+                }
+            }
+            return ControlName;
+        }
+    }
+}

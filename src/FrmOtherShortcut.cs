@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ZalsaVik
+{
+    // Lists every command of ExcelTutor.xml with its shortcut key.
+    public partial class FrmOtherShortcut : Form
+    {
+        //The Add-in Express module that opened the form; null when opened from the VSTO ribbon
+        private AddinModule objAddinModule = null;
+
+        public FrmOtherShortcut()
+        {
+            InitializeComponent();
+            DoFillShortcuts();
+        }
+
+        public FrmOtherShortcut(AddinModule objModule)
+            : this()
+        {
+            objAddinModule = objModule;
+        }
+
+        //Adds one grid row per command of the embedded ExcelTutor.xml
+        private void DoFillShortcuts()
+        {
+            DataSet DS = new DataSet();
+            using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
+            {
+                if (umXmlObject == null)
+                {
+                    return;
+                }
+                DS.ReadXml(umXmlObject);
+            }
+            if (DS.Tables.Count == 0)
+            {
+                return;
+            }
+
+            DataTable DT = DS.Tables[0];
+            foreach (DataRow dr in DT.Rows)
+            {
+                dgvShortcut.Rows.Add(dr["ControlDescription"].ToString(), dr["Shortcutkey"].ToString());
+            }
+        }
+    }
+}
