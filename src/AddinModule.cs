@@ -1239,10 +1239,6 @@ namespace ZalsaVik
                 strPressedKey = e.VirtualKey.ToString();
 
             }
-            else
-            {
-                strPressedKey = "";
-            }
         }
         #endregion
         #region "Shortcut Functions"

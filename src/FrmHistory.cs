@@ -57,46 +57,19 @@ namespace ZalsaVik
                 return Result;
             });
 
-            DataTable DT = DoGetXMLContents();
-            foreach (KeyValuePair<string, long> objUsed in lstUsed)
-            {
-                dgvHistory.Rows.Add(DoGetDescription(DT, objUsed.Key), objUsed.Value);
-            }
-            dgvHistory.Visible = true;
-            lblEmpty.Visible = false;
-        }
-
-        //Reads the embedded ExcelTutor.xml; null when it cannot be read
-        private DataTable DoGetXMLContents()
-        {
+            // Each command's description from the embedded ExcelTutor.xml
             DataSet DS = new DataSet();
             using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
             {
-                if (umXmlObject == null)
-                {
-                    return null;
-                }
                 DS.ReadXml(umXmlObject);
             }
-            if (DS.Tables.Count == 0)
+            foreach (KeyValuePair<string, long> objUsed in lstUsed)
             {
-                return null;
+                DataRow[] Select = DS.Tables[0].Select("ControlName='" + objUsed.Key + "'");
+                dgvHistory.Rows.Add(Select[0]["ControlDescription"].ToString(), objUsed.Value);
             }
-            return DS.Tables[0];
-        }
-
-        //The command's description, or its id when ExcelTutor.xml has no row for it
-        private string DoGetDescription(DataTable DT, string ControlName)
-        {
-            if (DT != null)
-            {
-                DataRow[] Select = DT.Select("ControlName='" + ControlName.Replace("'", "''") + "'");
-                if (Select.Length > 0)
-                {
-                    return Select[0]["ControlDescription"].ToString();
-                }
-            }
-            return ControlName;
+            dgvHistory.Visible = true;
+            lblEmpty.Visible = false;
         }
     }
 }

@@ -29,19 +29,9 @@ namespace ZalsaVik
             DataSet DS = new DataSet();
             using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
             {
-                if (umXmlObject == null)
-                {
-                    return;
-                }
                 DS.ReadXml(umXmlObject);
             }
-            if (DS.Tables.Count == 0)
-            {
-                return;
-            }
-
-            DataTable DT = DS.Tables[0];
-            foreach (DataRow dr in DT.Rows)
+            foreach (DataRow dr in DS.Tables[0].Rows)
             {
                 dgvShortcut.Rows.Add(dr["ControlDescription"].ToString(), dr["Shortcutkey"].ToString());
             }

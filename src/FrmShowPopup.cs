@@ -25,14 +25,9 @@ namespace ZalsaVik
         {
             lblDescription.Text = strDescription;
             lblShortCutkey.Text = strShortCutkey;
-            if (!String.IsNullOrEmpty(strForeColorText))
+            if (strForeColorText != String.Empty)
             {
-                // An unknown name would give a transparent colour, so only known names are used.
-                Color objColor = Color.FromName(strForeColorText);
-                if (objColor.IsKnownColor)
-                {
-                    lblShortCutkey.ForeColor = objColor;
-                }
+                lblShortCutkey.ForeColor = Color.FromName(strForeColorText);
             }
             lblImportance.Visible = (strControlImportance == "1");
 
@@ -40,14 +35,8 @@ namespace ZalsaVik
             Rectangle objWorkingArea = Screen.PrimaryScreen.WorkingArea;
             this.Location = new Point(objWorkingArea.Right - this.Width - 10, objWorkingArea.Bottom - this.Height - 10);
 
-            // The popup closes itself after DisplayTime milliseconds (5000 when the setting is not
-            // a positive number).
-            int DisplayTime = 0;
-            if (!Int32.TryParse(ZalsaVik.Properties.BasicSettings.Default.DisplayTime, out DisplayTime) || DisplayTime <= 0)
-            {
-                DisplayTime = 5000;
-            }
-            tmrClose.Interval = DisplayTime;
+            // The popup closes itself after DisplayTime milliseconds.
+            tmrClose.Interval = Convert.ToInt32(ZalsaVik.Properties.BasicSettings.Default.DisplayTime);
             tmrClose.Start();
 
             // In the Add-in Express version the module makes the popup a child of the Excel window.
