@@ -168,6 +168,8 @@ namespace Tests
         public void ReportListsTheUsedCommandsMostUsedFirst()
         {
             VstoHost host = Vsto(true, ActivatedElsewhere());
+            host.Do("click:btnToggleIxnozoReport");
+            Assert.True(Find<Label>(Form<FrmHistory>(), "lblEmpty").Visible);
             host.Do("click:Bold");
             host.Do("menu:Row/&Hide");
             host.Do("menu:Row/&Hide");

@@ -26,7 +26,7 @@ namespace AddinExpress.MSO
     public delegate void ADXHostWindow_EventHandler(object sender, object hostObj, object window);
 
     public enum ADXRibbons { msrExcelWorkbook = 2 }
-    public enum ADXRibbonCommandTarget { Button, ToggleButton, CheckBox }
+    public enum ADXRibbonCommandTarget { Button, ToggleButton }
     public enum ADXRibbonXControlSize { Regular, Large }
     public enum ADXOfficeHostApp { ohaExcel = 1 }
 
@@ -37,12 +37,6 @@ namespace AddinExpress.MSO
 
     public class ADXHostBeforeActionEventArgs : ADXCancelEventArgs
     {
-        public ADXHostBeforeActionEventArgs(object HostObject)
-        {
-            this.HostObject = HostObject;
-        }
-
-        public object HostObject { get; private set; }
     }
 
     public class ADXKeyDownEventArgs : EventArgs
@@ -57,7 +51,6 @@ namespace AddinExpress.MSO
         public int VirtualKey { get; private set; }
         public bool Ctrl { get; private set; }
         public bool Shift { get; private set; }
-        public bool Handled { get; set; }
     }
 
     // The control Office hands to a callback; its Id is the idMso for a built-in command.
@@ -195,7 +188,7 @@ namespace AddinExpress.MSO
             Application.WindowResize += (Wb, Wn) => { if (WindowResize != null) WindowResize(this, Wb, Wn); };
             Application.WorkbookBeforePrint += (Excel.Workbook Wb, ref bool Cancel) =>
             {
-                ADXHostBeforeActionEventArgs e = new ADXHostBeforeActionEventArgs(Wb);
+                ADXHostBeforeActionEventArgs e = new ADXHostBeforeActionEventArgs();
                 if (WorkbookBeforePrint != null) WorkbookBeforePrint(this, e);
                 Cancel = e.Cancel;
             };
