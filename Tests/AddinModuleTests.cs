@@ -22,14 +22,6 @@ namespace Tests
             return (AdxHost)AddinHost.Start("adx", typeof(AddinModule).Assembly, Version, null);
         }
 
-        // AddinInitialize reads the add-in's key, so it must exist before the start.
-        private static AdxHost Installed(string EasyVersion, string Version = "16.0")
-        {
-            FreshInstall();
-            Install(EasyVersion);
-            return Start(Version);
-        }
-
         // Saves these options in the settings form that the Turn On/Off button opens.
         private static void Save(AdxHost host, params string[] Options)
         {
@@ -41,7 +33,7 @@ namespace Tests
         [Fact]
         public void InitializeShowsTheLicenceFormThenAfterLaterTheActivateTab()
         {
-            AdxHost host = Installed("", "15.0");
+            AdxHost host = Adx(false, "", "15.0");
             Assert.Equal("IXNOZO", M(host).adxRibbonTab1.Caption);
             Assert.Equal("IXNOZO", M(host).adxRibbonTab2.Caption);
             Assert.NotNull(Form<FrmLicense>());
@@ -58,7 +50,7 @@ namespace Tests
         [Fact]
         public void EasyVersionLicensesThisMachineOnly()
         {
-            AdxHost host = Installed(ActivatedElsewhere());
+            AdxHost host = Adx(false, ActivatedElsewhere());
             Assert.True(M(host).adxRibbonTab1.Visible && !M(host).adxRibbonTab2.Visible);
             Assert.Contains(host.Components<ADXRibbonButton>(), b => b.Caption == "Turn Off");
             Assert.Equal(new[] { "LK-1", "AK-1", "" }, new[] { M(host).LicenseKey, M(host).ActivationKey, M(host).ActivationStatus });
@@ -196,7 +188,7 @@ namespace Tests
         [Fact]
         public void ActivateNowOpensTheLicenceFormWhoseActivationIsRefused()
         {
-            AdxHost host = Installed("");
+            AdxHost host = Adx(false, "");
             host.Do("button:Later");
             Assert.Equal("Off", BasicSettings.Default.LicenseStatusAlert);
             Assert.True(M(host).adxRibbonTab2.Visible && !M(host).adxRibbonTab1.Visible);

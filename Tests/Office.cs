@@ -57,9 +57,10 @@ namespace Tests
             });
         }
 
-        public static AdxHost Adx(bool Licensed, string Version = "16.0")
+        public static AdxHost Adx(bool Licensed, string EasyVersion = null, string Version = "16.0")
         {
             FreshInstall();
+            if (EasyVersion != null) Install(EasyVersion);
             AdxHost host = (AdxHost)AddinHost.Start("adx", typeof(AddinModule).Assembly, Version, null);
             if (Licensed)
             {

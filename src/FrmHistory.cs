@@ -11,9 +11,6 @@ namespace ZalsaVik
     // with its description from ExcelTutor.xml, most used first.
     public partial class FrmHistory : Form
     {
-        //The Add-in Express module that opened the form; null when opened from the VSTO ribbon
-        private AddinModule objAddinModule = null;
-
         public FrmHistory()
         {
             InitializeComponent();
@@ -23,7 +20,6 @@ namespace ZalsaVik
         public FrmHistory(AddinModule objModule)
             : this()
         {
-            objAddinModule = objModule;
         }
 
         private void DoFillHistory()

@@ -8,9 +8,6 @@ namespace ZalsaVik
     // Lists every command of ExcelTutor.xml with its shortcut key.
     public partial class FrmOtherShortcut : Form
     {
-        //The Add-in Express module that opened the form; null when opened from the VSTO ribbon
-        private AddinModule objAddinModule = null;
-
         public FrmOtherShortcut()
         {
             InitializeComponent();
@@ -20,7 +17,6 @@ namespace ZalsaVik
         public FrmOtherShortcut(AddinModule objModule)
             : this()
         {
-            objAddinModule = objModule;
         }
 
         //Adds one grid row per command of the embedded ExcelTutor.xml
