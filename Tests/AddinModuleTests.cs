@@ -40,6 +40,9 @@ namespace Tests
             Assert.False(M(host).adxRibbonTab1.Visible || M(host).adxRibbonTab2.Visible);
             host.Do("button:Later");
             host.Shutdown();
+            // The settings that "Later" does not change keep their values through its save.
+            BasicSettings.Default.Reload();
+            Assert.Equal(new[] { "Turn On", "5000", "ALL" }, new[] { BasicSettings.Default.DisplayFlag, BasicSettings.Default.DisplayTime, BasicSettings.Default.CurrentSettings });
             host = Start("16.0");
             Assert.Equal("Ixnozo", M(host).adxRibbonTab1.Caption);
             Assert.Null(Form<FrmLicense>());
@@ -112,7 +115,7 @@ namespace Tests
             Assert.Null(Popup);
             host.Do("key:65");
             host.Do("click:AlignLeft");
-            Assert.Null(Popup);
+            Assert.Equal(Description("AlignLeft"), Popup);
             host.Shutdown();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -25,8 +26,17 @@ namespace Tests
             {
                 ADXAddinModule.CurrentInstance.Dispose();
             }
-            BasicSettings.Default.Reset();
-            TrackSettings.Default.Reset();
+            // No user.config, as on a fresh install: Mono's Reset would write each default into it.
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            if (Directory.Exists(data))
+            {
+                foreach (string folder in Directory.GetDirectories(data, typeof(Office).Assembly.GetName().Name + "_*", SearchOption.AllDirectories))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+            BasicSettings.Default.Reload();
+            TrackSettings.Default.Reload();
             Registry.CurrentUser.DeleteSubKeyTree(BasicSettings.Default.RegistryValue, false);
         }
 

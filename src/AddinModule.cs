@@ -1239,6 +1239,10 @@ namespace ZalsaVik
                 strPressedKey = e.VirtualKey.ToString();
 
             }
+            else
+            {
+                strPressedKey = "";
+            }
         }
         #endregion
         #region "Shortcut Functions"

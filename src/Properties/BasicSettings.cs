@@ -11,6 +11,19 @@ namespace ZalsaVik.Properties
             get { return defaultInstance; }
         }
 
+        // Mono's Save writes a setting still at its default as an empty value; assigned back to
+        // itself before the save, each value is written as it is.
+        public BasicSettings()
+        {
+            this.SettingsSaving += (sender, e) =>
+            {
+                DisplayFlag = DisplayFlag;
+                DisplayTime = DisplayTime;
+                CurrentSettings = CurrentSettings;
+                LicenseStatusAlert = LicenseStatusAlert;
+            };
+        }
+
         //"Turn On" or "Turn Off"
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Turn On")]
