@@ -70,6 +70,8 @@ namespace Tests
             host.Do("newbook");
             host.Do("click:FileClose");
             Assert.Equal(1, host.Excel.Workbooks.Count);
+            // Excel's own close is cancelled, else it would close the next workbook too.
+            Assert.True(host.Ribbon.CancelDefault);
             Assert.False(host.Excel.HasQuit);
             host.Do("click:FileClose");
             Assert.Equal(0, host.Excel.Workbooks.Count);
@@ -87,7 +89,7 @@ namespace Tests
             host.Do("newbook");
             Assert.Equal(Description("FileNew"), Popup);
             foreach (string[] action in new[] { new[] { "newsheet", "SheetInsert" }, new[] { "print", "FilePrintQuick" }, new[] { "openbook", "FileOpen" },
-                new[] { "minimize", "WindowMinimize" }, new[] { "maximize", "WindowMaximize" }, new[] { "closebook", "FileClose" } })
+                new[] { "minimize", "WindowMinimize" }, new[] { "maximize", "WindowMaximize" }, new[] { "restore", "WindowRestore" }, new[] { "closebook", "FileClose" } })
             {
                 host.Do(action[0]);
                 Assert.Equal(Description(action[1]), Popup);

@@ -884,7 +884,7 @@ namespace ZalsaVik
             this.adxRibbonButton4.ToggleButton = true;
             this.adxRibbonButton4.OnClick += new ADXRibbonOnAction_EventHandler(this.adxRibbonButton4_OnClick);
 
-            this.HomeTab_PasteSpecialDialog.Id = "HomeTab_CellsDelete_f86bf6526b47427d85202116f9ccca75";
+            this.HomeTab_PasteSpecialDialog.Id = "HomeTab_PasteSpecialDialog_f86bf6526b47427d85202116f9ccca75";
             this.HomeTab_PasteSpecialDialog.IdMso = "PasteSpecialDialog";
             this.HomeTab_PasteSpecialDialog.Ribbons = ADXRibbons.msrExcelWorkbook;
             this.HomeTab_PasteSpecialDialog.OnAction += new ADXRibbonCommand_EventHandler(this.HomeTab_PasteSpecialDialog_OnAction);

@@ -112,23 +112,23 @@ namespace ZalsaVik
         /// </summary>
         public void cmdFileClose_Click(IRibbonControl control, ref bool cancelDefault)
         {
-            // When only one workbook is open, the active workbook is closed without saving and
-            // Excel is then quit.
+            // When only one workbook is open, the active workbook is closed (Excel asks about
+            // unsaved changes) and Excel is then quit.
             if (Globals.ThisAddIn.Application.Workbooks.Count == 1)
             {
                 // The popup is shown before the workbook is closed, so it appears while the window
                 // is still there.
                 Globals.ThisAddIn.DoShowPopup(control.Id, null, cancelDefault, "Button");
-                ((Microsoft.Office.Interop.Excel._Workbook)Globals.ThisAddIn.Application.ActiveWorkbook).Close(false, Type.Missing, Type.Missing);
+                ((Microsoft.Office.Interop.Excel._Workbook)Globals.ThisAddIn.Application.ActiveWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
                 Globals.ThisAddIn.Application.Quit();
             }
             else
             {
                 Globals.ThisAddIn.DoShowPopup(control.Id, null, cancelDefault, "Button");
-                ((Microsoft.Office.Interop.Excel._Workbook)Globals.ThisAddIn.Application.ActiveWorkbook).Close(false, Type.Missing, Type.Missing);
+                ((Microsoft.Office.Interop.Excel._Workbook)Globals.ThisAddIn.Application.ActiveWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
             }
-            // Excel's own close command is still allowed to run after the manual close above.
-            cancelDefault = false;
+            // Excel's own close command is cancelled: the close above has done its work.
+            cancelDefault = true;
         }
 
         /// <summary>

@@ -180,9 +180,7 @@ namespace ZalsaVik
         private void IxnozoExcelEvent_WindowResize(Microsoft.Office.Interop.Excel.Workbook workbook, Microsoft.Office.Interop.Excel.Window window)
         {
 
-            // The window state enum is compared through its name string. The minimized and
-            // maximized names are tested first, because the last test matches any name containing
-            // a capital "T".
+            // The window state enum is compared through its name string.
             if (Globals.ThisAddIn.Application.ActiveWindow.WindowState.ToString().Contains("xlMinimized"))
             {
                 DoShowPopup("WindowMinimize", null, true, "Button");
@@ -193,7 +191,7 @@ namespace ZalsaVik
                 DoShowPopup("WindowMaximize", null, true, "Button");
             }
 
-            else if (Globals.ThisAddIn.Application.ActiveWindow.WindowState.ToString().Contains("T"))
+            else if (Globals.ThisAddIn.Application.ActiveWindow.WindowState.ToString().Contains("xlNormal"))
             {
                 DoShowPopup("WindowRestore", null, true, "Button");
             }
