@@ -943,11 +943,11 @@ namespace ZalsaVik
         private void adxRibbonButton3_OnClick(object sender, IRibbonControl control, bool pressed)
         {
             IntPtr excelHandle = (IntPtr)ExcelApp.Hwnd;
-            FrmHistory objFrmOtherShortcut = new FrmHistory(this);
-            SetParent(objFrmOtherShortcut.Handle, excelHandle);
-            objFrmOtherShortcut.Show();
-            objFrmOtherShortcut.BringToFront();
-            objFrmOtherShortcut.TopMost = true;
+            FrmHistory objFrmHistory = new FrmHistory(this);
+            SetParent(objFrmHistory.Handle, excelHandle);
+            objFrmHistory.Show();
+            objFrmHistory.BringToFront();
+            objFrmHistory.TopMost = true;
         }
 
         private void adxRibbonButton4_OnClick(object sender, IRibbonControl control, bool pressed)
@@ -1071,11 +1071,11 @@ namespace ZalsaVik
                                 {
                                     if (DoDisplayCondition(ControlId))
                                     {
-                                        bool IsPossiblieToShow = false;
+                                        bool IsPossibleToShow = false;
                                         string DisplayType = BasicSettings.Default.CurrentSettings.ToString();
                                         if (DisplayType == "MUSTTOKNOWN" && strControlImportance == "1")
                                         {
-                                            IsPossiblieToShow = true;
+                                            IsPossibleToShow = true;
                                         }
                                         else if (DisplayType == "RELATEDTOMYWORK")
                                         {
@@ -1084,16 +1084,16 @@ namespace ZalsaVik
                                                 long currentTrackCount = long.Parse(TrackSettings.Default[ControlId].ToString());
                                                 if (currentTrackCount > 5)
                                                 {
-                                                    IsPossiblieToShow = true;
+                                                    IsPossibleToShow = true;
                                                 }
                                             }
                                         }
                                         else if (DisplayType == "ALL")
                                         {
-                                            IsPossiblieToShow = true;
+                                            IsPossibleToShow = true;
                                         }
 
-                                        if (IsPossiblieToShow)
+                                        if (IsPossibleToShow)
                                         {
                                             if (objFrmPopup.IsDisposed)
                                             {
@@ -1929,7 +1929,7 @@ namespace ZalsaVik
             CBarColumnFormatCellsButton = (CommandBarButton)CBarColumn.Controls["&Format Cells..."];
             CBarColumnFormatCellsButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnFormatCellsButton_Click);
             CBarColumnWidthButton = (CommandBarButton)CBarColumn.Controls["&Column Width..."];
-            CBarColumnWidthButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnwidthButton_Click);
+            CBarColumnWidthButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnWidthButton_Click);
             CBarColumnHideButton = (CommandBarButton)CBarColumn.Controls["&Hide"];
             CBarColumnHideButton.Click += new _CommandBarButtonEvents_ClickEventHandler(CBarColumnHideButton_Click);
             CBarColumnUnHideButton = (CommandBarButton)CBarColumn.Controls["&Unhide"];
@@ -2257,7 +2257,7 @@ namespace ZalsaVik
                 DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
             }
         }
-        private void CBarColumnwidthButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
+        private void CBarColumnWidthButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
             Object sender = null;
             if (Ctrl.Caption != null)

@@ -55,9 +55,9 @@ namespace ZalsaVik
 
             // Each command's description from the embedded ExcelTutor.xml
             DataSet DS = new DataSet();
-            using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
+            using (Stream xmlStream = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
             {
-                DS.ReadXml(umXmlObject);
+                DS.ReadXml(xmlStream);
             }
             foreach (KeyValuePair<string, long> objUsed in lstUsed)
             {

@@ -23,9 +23,9 @@ namespace ZalsaVik
         private void DoFillShortcuts()
         {
             DataSet DS = new DataSet();
-            using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
+            using (Stream xmlStream = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
             {
-                DS.ReadXml(umXmlObject);
+                DS.ReadXml(xmlStream);
             }
             foreach (DataRow dr in DS.Tables[0].Rows)
             {

@@ -520,9 +520,9 @@ namespace ZalsaVik
             // folder path exactly.
             if (DS.Tables.Count == 0)
             {
-                using (Stream umXmlObject = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
+                using (Stream xmlStream = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
                 {
-                    DS.ReadXml(umXmlObject);
+                    DS.ReadXml(xmlStream);
                     DataTable DT = new DataTable();
                     DT = DS.Tables[0];
 
@@ -951,7 +951,7 @@ namespace ZalsaVik
                 DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
             }
         }
-        private void CBarColumnwidthButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
+        private void CBarColumnWidthButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
             object sender = null;
             if (Ctrl.Caption != null)
@@ -1082,7 +1082,7 @@ namespace ZalsaVik
             CBarColumnFormatCellsButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Format Cells..."];
             CBarColumnFormatCellsButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnFormatCellsButton_Click);
             CBarColumnWidthButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Column Width..."];
-            CBarColumnWidthButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnwidthButton_Click);
+            CBarColumnWidthButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnWidthButton_Click);
             CBarColumnHideButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Hide"];
             CBarColumnHideButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(CBarColumnHideButton_Click);
             CBarColumnUnHideButton = (Microsoft.Office.Core.CommandBarButton)CBarColumn.Controls["&Unhide"];
