@@ -1020,7 +1020,7 @@ namespace ZalsaVik
         {
             bool blFlag = false;
 
-            Settings = BasicSettings.Default.DisplayFlag.ToString();
+            Settings = BasicSettings.Default.DisplayFlag;
             if (Settings.Contains("Turn On"))
             {
 
@@ -1044,7 +1044,6 @@ namespace ZalsaVik
                 {
                     ControlName = ControlId;
                     String Actiontarget = String.Empty;
-                    IntPtr excelHandle = (IntPtr)ExcelApp.Hwnd;
                     if (sender != null)
                     {
                         ADXRibbonCommand objADXRibbonCommand = (ADXRibbonCommand)sender;
@@ -1072,7 +1071,7 @@ namespace ZalsaVik
                                     if (DoDisplayCondition(ControlId))
                                     {
                                         bool IsPossibleToShow = false;
-                                        string DisplayType = BasicSettings.Default.CurrentSettings.ToString();
+                                        string DisplayType = BasicSettings.Default.CurrentSettings;
                                         if (DisplayType == "MUSTTOKNOWN" && strControlImportance == "1")
                                         {
                                             IsPossibleToShow = true;
@@ -1189,8 +1188,7 @@ namespace ZalsaVik
                 using (System.IO.Stream xmlStream = this.GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
                 {
                     DS.ReadXml(xmlStream);
-                    System.Data.DataTable dt = new System.Data.DataTable();
-                    dt = DS.Tables[0];
+                    System.Data.DataTable dt = DS.Tables[0];
                     System.Data.DataRow[] drr = dt.Select("ControlName='" + (ControlName ?? String.Empty).Replace("'", "''") + "'");
                     foreach (System.Data.DataRow dr in drr)
                     {
@@ -1203,8 +1201,7 @@ namespace ZalsaVik
             }
             else
             {
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = DS.Tables[0];
+                System.Data.DataTable dt = DS.Tables[0];
                 System.Data.DataRow[] drr = dt.Select("ControlName='" + (ControlName ?? String.Empty).Replace("'", "''") + "'");
                 foreach (System.Data.DataRow dr in drr)
                 {
@@ -1223,11 +1220,11 @@ namespace ZalsaVik
 
             if (CheckedKeyValue.Length > 1)
             {
-                strPressedKey = CheckedKeyValue[1].ToString().Replace("'", "");
+                strPressedKey = CheckedKeyValue[1].Replace("'", "");
             }
             else if (CheckedKeyValue.Length > 0)
             {
-                strPressedKey = CheckedKeyValue[0].ToString().Replace("'", "");
+                strPressedKey = CheckedKeyValue[0].Replace("'", "");
             }
 
             if (e.Ctrl || e.Shift)
@@ -1941,353 +1938,310 @@ namespace ZalsaVik
         #region"Commandbar events"
         private void CBarCellPasteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", ""), null, CancelDefault);
             }
         }
 
         private void CBarCellPasteSpecialButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarCellInsertButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("CellsInsertDialog", sender, CancelDefault);
+                DoShowPopup("CellsInsertDialog", null, CancelDefault);
             }
         }
         private void CBarCellDeleteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarCellClearContentsButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
 
         private void CBarCellFilterClearButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellReApplyFilterButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellFilterBySelectedCellValueButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellFilterBySelectedCellColorButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellFilterBySelectedCellFontColorButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellFilterBySelectedCellIconButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
 
         private void CBarCellSortZAButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellSortAZButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
 
         private void CBarCellSortPutSelectedCellColorOnTopButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellSortPutSelectedCellFontColorOnTopButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellSortPutSelectedCellIconOnTopButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault);
             }
         }
         private void CBarCellSortCustomButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarCellInsertCommentButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarCellDeleteCommentButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarCellFormatCellsButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
 
         private void CBarRowCutButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowCopyButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowPasteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowPasteSpecialButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowInsertButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("CellsInsertDialog", sender, CancelDefault);
+                DoShowPopup("CellsInsertDialog", null, CancelDefault);
             }
         }
         private void CBarRowDeleteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowClearContentsButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowFormatCellsButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowHeightButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowHideButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarRowUnHideButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
 
         private void CBarColumnCutButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnCopyButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnPasteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnPasteSpecialButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnInsertButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("CellsInsertDialog", sender, CancelDefault);
+                DoShowPopup("CellsInsertDialog", null, CancelDefault);
             }
         }
         private void CBarColumnDeleteButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnClearContentsButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnFormatCellsButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnWidthButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnHideButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         private void CBarColumnUnHideButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
 
         private void CBarStandardFormatPainterButton_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            Object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault);
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault);
             }
         }
         #endregion
@@ -2318,8 +2272,8 @@ namespace ZalsaVik
         }
         private void DoSetSettingsValue()
         {
-            String Flag = BasicSettings.Default.DisplayFlag.ToString();
-            String DisTime = BasicSettings.Default.DisplayTime.ToString();
+            String Flag = BasicSettings.Default.DisplayFlag;
+            String DisTime = BasicSettings.Default.DisplayTime;
             Settings = DisTime;
 
             if (DisTime == "5000")

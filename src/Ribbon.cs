@@ -620,10 +620,9 @@ namespace ZalsaVik
 
         public string ddlIxnozoDuration_getText(IRibbonControl control)
         {
-            string output;
             // The setting is also copied to Globals.ThisAddIn.Settings each time Office asks for
             // the dropdown text. This keeps the add-in's copy matching the ribbon.
-            output = Convert.ToString(BasicSettings.Default.DisplayTime);
+            string output = BasicSettings.Default.DisplayTime;
             Globals.ThisAddIn.Settings = output;
             // Only an exact "5000" is shown as 5 seconds; every other stored value is shown as "10
             // Secs".
@@ -653,7 +652,7 @@ namespace ZalsaVik
                 case "btnToggleIxnozoTurnOnOff":
                     // DisplayFlag is matched by substring. Containing "Turn On" means alerts are
                     // on, so the icon and label offer to turn them off.
-                    string output = Convert.ToString(BasicSettings.Default.DisplayFlag);
+                    string output = BasicSettings.Default.DisplayFlag;
                     if (output.Contains("Turn On"))
                     {
                         return new Bitmap(Properties.Resources.turn_off);
@@ -670,8 +669,7 @@ namespace ZalsaVik
 
         public string btnToggleIxnozoTurnOnOff_getLabel(IRibbonControl control)
         {
-            string output;
-            output = Convert.ToString(BasicSettings.Default.DisplayFlag);
+            string output = BasicSettings.Default.DisplayFlag;
             // An empty or unknown flag value falls through to "Turn On", so alerts are treated as
             // off by default.
             if (output.Contains("Turn On"))

@@ -337,7 +337,7 @@ namespace ZalsaVik
             bool IsBalloonShow = false;
             // DisplayFlag is re-read on every call, so a settings change takes effect on the next
             // command without a restart. Any value containing "Turn On" enables popups.
-            Settings = ZalsaVik.Properties.BasicSettings.Default.DisplayFlag.ToString();
+            Settings = ZalsaVik.Properties.BasicSettings.Default.DisplayFlag;
             if (Settings.Contains("Turn On"))
             {
                 // The fields are cleared before the lookup, so a command missing from the XML
@@ -365,7 +365,6 @@ namespace ZalsaVik
                 if (DoGetMouseClick() == true)
                 {
                     ControlName = ControlId;
-                    IntPtr ptrExcel = (IntPtr)Globals.ThisAddIn.Application.Hwnd;
                     if (ButtonType == string.Empty)
                     {
                         ButtonType = "Button";//Making Button Type as Button as default
@@ -397,7 +396,7 @@ namespace ZalsaVik
                                     {
                                         //Initial Checking before showing popup
                                         bool IsValidButton = false;
-                                        string strCurrentMode = ZalsaVik.Properties.BasicSettings.Default.CurrentSettings.ToString();
+                                        string strCurrentMode = ZalsaVik.Properties.BasicSettings.Default.CurrentSettings;
 
                                         // "MUSTTOKNOWN" shows only commands whose importance
                                         // column is exactly "1". "RELATEDTOMYWORK" shows only
@@ -523,8 +522,7 @@ namespace ZalsaVik
                 using (Stream xmlStream = GetType().Assembly.GetManifestResourceStream("ZalsaVik.XML.ExcelTutor.xml"))
                 {
                     DS.ReadXml(xmlStream);
-                    DataTable DT = new DataTable();
-                    DT = DS.Tables[0];
+                    DataTable DT = DS.Tables[0];
 
                     //Select the row where ControlName column Equals to controlname
                     DataRow[] Select = DT.Select("ControlName=" + "'" + (ControlName ?? string.Empty).Replace("'", "''") + "'");
@@ -540,8 +538,7 @@ namespace ZalsaVik
             }
             else
             {
-                DataTable DT = new DataTable();
-                DT = DS.Tables[0];
+                DataTable DT = DS.Tables[0];
 
                 //Select the row where ControlName column Equals to controlname
                 DataRow[] Select = DT.Select("ControlName=" + "'" + (ControlName ?? string.Empty).Replace("'", "''") + "'");
@@ -564,200 +561,166 @@ namespace ZalsaVik
         //Button Events
         private void CBarCellPasteButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
                 // The id is the caption with the accelerator ampersand removed. For example,
                 // "&Paste" becomes "Paste", which must match a ControlName in the XML.
-                DoShowPopup(Ctrl.Caption.Replace("&", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellPasteSpecialButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
                 // The ampersand, ellipsis and spaces are stripped, in that order. For example,
                 // "Paste &Special..." becomes "PasteSpecial".
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellInsertButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
                 // The insert caption is not used. All insert buttons share the fixed id
                 // "CellsInsertDialog".
-                DoShowPopup("CellsInsertDialog", sender, CancelDefault, "Button");
+                DoShowPopup("CellsInsertDialog", null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellDeleteButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellClearContentsButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellFilterClearButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
 
-            object sender = null;
             if (Ctrl.Caption != null)
             {
                 // For filter and sort captions, the apostrophe is also removed. For example,
                 // "Filter by Selected Cell's &Value" becomes "FilterbySelectedCellsValue".
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellReApplyFilterButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellFilterBySelectedCellValueButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellFilterBySelectedCellColorButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellFilterBySelectedCellFontColorButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarCellFilterBySelectedCellIconButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellSortZAButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellSortAZButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellSortPutSelectedCellColorOnTopButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellSortPutSelectedCellFontColorOnTopButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarCellSortPutSelectedCellIconOnTopButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace(" ", "").Replace("'", "").Replace("&", "").Replace("...", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarCellSortCustomButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarCellInsertCommentButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellDeleteCommentButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarCellFormatCellsButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
@@ -765,230 +728,187 @@ namespace ZalsaVik
         //Row Commeand Bar
         private void CBarRowCutButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarRowCopyButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarRowPasteButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarRowPasteSpecialButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarRowInsertButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
                 // Row insert maps to the same fixed id as cell and column insert.
-                DoShowPopup("CellsInsertDialog", sender, CancelDefault, "Button");
+                DoShowPopup("CellsInsertDialog", null, CancelDefault, "Button");
             }
         }
         private void CBarRowDeleteButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarRowClearContentsButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button"); ;
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button"); ;
             }
         }
         private void CBarRowFormatCellsButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
 
         }
         private void CBarRowHeightButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
 
         }
         private void CBarRowHideButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
                 // The "Row" prefix keeps row hide distinct from column hide in the XML. For
                 // example, "&Hide" becomes "RowHide".
-                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarRowUnHideButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
                 // For example, "&Unhide" becomes "RowUnhide".
-                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup("Row" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         //Colum Button Ctrl Events
         private void CBarColumnCutButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarColumnCopyButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarColumnPasteButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarColumnPasteSpecialButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
 
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarColumnInsertButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
                 // Column insert maps to the same fixed id as cell and row insert.
-                DoShowPopup("CellsInsertDialog", sender, CancelDefault, "Button");
+                DoShowPopup("CellsInsertDialog", null, CancelDefault, "Button");
             }
         }
         private void CBarColumnDeleteButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarColumnClearContentsButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarColumnFormatCellsButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         private void CBarColumnWidthButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarColumnHideButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
                 // The "Column" prefix mirrors the row handlers. For example, "&Hide" becomes
                 // "ColumnHide".
-                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         private void CBarColumnUnHideButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
-
             if (Ctrl.Caption != null)
             {
-                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup("Column" + Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
 
         //Buttons Sheet Bar Ctrl Event
         private void CBarStandardFormatPainterButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            object sender = null;
             if (Ctrl.Caption != null)
             {
-                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), sender, CancelDefault, "Button");
+                DoShowPopup(Ctrl.Caption.Replace("&", "").Replace("...", "").Replace(" ", ""), null, CancelDefault, "Button");
             }
         }
         //Hooks the built-in buttons of the Cell, Row, Column and Standard command bars, found by their captions
