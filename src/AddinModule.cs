@@ -827,13 +827,13 @@ namespace ZalsaVik
             this.adxRibbonLabel1.Id = "adxRibbonLabel_2370939e7ea547889932b18a0f3a6c3b";
             this.adxRibbonLabel1.Ribbons = ADXRibbons.msrExcelWorkbook;
 
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).Id = "adxRibbonDropDown_de6cc1e55964421fa89846bb42766d0f";
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).ImageTransparentColor = System.Drawing.Color.Transparent;
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).Items.Add(this.adxRibbonItem1);
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).Items.Add(this.adxRibbonItem2);
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).Ribbons = ADXRibbons.msrExcelWorkbook;
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).SelectedItemIndex = 0;
-            ((ADXRibbonCustomDropDown)this.adxRibbonDropDown1).OnAction += new ADXRibbonOnActionSelected_EventHandler(this.adxRibbonDropDown1_OnAction);
+            this.adxRibbonDropDown1.Id = "adxRibbonDropDown_de6cc1e55964421fa89846bb42766d0f";
+            this.adxRibbonDropDown1.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.adxRibbonDropDown1.Items.Add(this.adxRibbonItem1);
+            this.adxRibbonDropDown1.Items.Add(this.adxRibbonItem2);
+            this.adxRibbonDropDown1.Ribbons = ADXRibbons.msrExcelWorkbook;
+            this.adxRibbonDropDown1.SelectedItemIndex = 0;
+            this.adxRibbonDropDown1.OnAction += new ADXRibbonOnActionSelected_EventHandler(this.adxRibbonDropDown1_OnAction);
 
             this.adxRibbonItem1.Caption = "5 Secs";
             this.adxRibbonItem1.Id = "adxRibbonItem_ecde6d3199c24ca48fec50b1ac051618";
@@ -999,7 +999,7 @@ namespace ZalsaVik
         }
         private void adxRibbonDropDown1_OnAction(object sender, IRibbonControl control, string selectedId, int selectedIndex)
         {
-            if (((ADXRibbonCustomDropDown)adxRibbonDropDown1).SelectedItemIndex == 0)
+            if (adxRibbonDropDown1.SelectedItemIndex == 0)
             {
                 DoSaveAlertTime("5000");
             }
@@ -1167,7 +1167,7 @@ namespace ZalsaVik
 
         public void DoDisposeParent()
         {
-            SetParent(objFrmPopup.Handle, new IntPtr(0));
+            SetParent(objFrmPopup.Handle, IntPtr.Zero);
         }
 
         public void DoSetParent()
@@ -1231,7 +1231,7 @@ namespace ZalsaVik
             {
                 strPressedKey = "CtrlOrShift";
             }
-            else if (e.VirtualKey == 37 || e.VirtualKey == 38 || e.VirtualKey == 39 || e.VirtualKey == 40)
+            else if (e.VirtualKey == (int)Keys.Left || e.VirtualKey == (int)Keys.Up || e.VirtualKey == (int)Keys.Right || e.VirtualKey == (int)Keys.Down)
             {
                 strPressedKey = e.VirtualKey.ToString();
 
@@ -2278,11 +2278,11 @@ namespace ZalsaVik
 
             if (DisTime == "5000")
             {
-                ((ADXRibbonCustomDropDown)adxRibbonDropDown1).SelectedItemIndex = 0;
+                adxRibbonDropDown1.SelectedItemIndex = 0;
             }
             else
             {
-                ((ADXRibbonCustomDropDown)adxRibbonDropDown1).SelectedItemIndex = 1;
+                adxRibbonDropDown1.SelectedItemIndex = 1;
             }
             if (Flag.Contains("Turn On"))
             {

@@ -722,7 +722,7 @@ namespace ZalsaVik
                     // Excel's main window handle is used as the parent, so the form stays with the
                     // Excel window.
                     IntPtr ptrExcel = (IntPtr)Globals.ThisAddIn.Application.Hwnd;
-                    if ((objFrmSettings.IsDisposed))
+                    if (objFrmSettings.IsDisposed)
                     {
                         objFrmSettings = new FrmSettings();
                         // SetParent needs the form's Handle, and reading it creates the window
@@ -761,7 +761,7 @@ namespace ZalsaVik
             {
                 case "btnToggleIxnozoOtherShortcut":
                     IntPtr ptrExcel = (IntPtr)Globals.ThisAddIn.Application.Hwnd;
-                    if ((objFrmOtherShortcut.IsDisposed))
+                    if (objFrmOtherShortcut.IsDisposed)
                     {
                         objFrmOtherShortcut = new FrmOtherShortcut();
                         SetParent(objFrmOtherShortcut.Handle, ptrExcel);
@@ -795,7 +795,7 @@ namespace ZalsaVik
             {
                 case "btnToggleIxnozoReport":
                     IntPtr ptrExcel = (IntPtr)Globals.ThisAddIn.Application.Hwnd;
-                    if ((objFrmHistory.IsDisposed))
+                    if (objFrmHistory.IsDisposed)
                     {
                         objFrmHistory = new FrmHistory();
                         SetParent(objFrmHistory.Handle, ptrExcel);
@@ -882,7 +882,7 @@ namespace ZalsaVik
         /// </summary>
         public void DoDisposeParent()
         {
-            SetParent(objFrmPopup.Handle, new IntPtr(0));
+            SetParent(objFrmPopup.Handle, IntPtr.Zero);
         }
 
         /// <summary>

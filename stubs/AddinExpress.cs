@@ -145,9 +145,9 @@ namespace AddinExpress.MSO
         }
     }
 
-    public class ADXRibbonCustomDropDown : ADXRibbonCustomControl
+    public class ADXRibbonDropDown : ADXRibbonCustomControl
     {
-        public ADXRibbonCustomDropDown(IContainer container) : base(container) { }
+        public ADXRibbonDropDown(IContainer container) : base(container) { }
 
         public List<ADXRibbonItem> Items { get; } = new List<ADXRibbonItem>();
         public int SelectedItemIndex { get; set; }
@@ -158,11 +158,6 @@ namespace AddinExpress.MSO
             SelectedItemIndex = selectedIndex;
             if (OnAction != null) OnAction(this, new ADXRibbonControlRef(Id), Items[selectedIndex].Id, selectedIndex);
         }
-    }
-
-    public class ADXRibbonDropDown : ADXRibbonCustomDropDown
-    {
-        public ADXRibbonDropDown(IContainer container) : base(container) { }
     }
 
     // Excel's application events, raised from the host's Excel once the module is connected.
